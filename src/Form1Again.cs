@@ -1,0 +1,534 @@
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace colormap;
+
+public partial class Form1 : Form
+{
+    private void Form1_Load(object sender, EventArgs e)
+    {
+        pictureBox.Invalidate();
+    }
+
+    /// <summary>
+    /// Each channel wraps every 256 pixels through the modulo.
+    /// </summary>
+    private Color getColor(int x, int y)
+    {
+        // Map the x and y coordinates to RGB color values
+        return Color.FromArgb(255, x % 256, y % 256);
+    }
+
+
+    private Color GenerateRandomColor() // Random colors
+    {
+        // Generate random RGB values
+        int red = random.Next(256);
+        int green = random.Next(256);
+        int blue = random.Next(256);
+
+        // Create and return the random color
+        return Color.FromArgb(red, green, blue);
+    }
+
+    private Color MapRaindowColor(float value, float red_value, float blue_value)
+    {
+        Color color;
+        // Converts value to a band index from 0 to 1023, floored. With red_value = pWidth and
+        // blue_value = 0 (as pictureBox_Paint passes them), value = pWidth gives 0 (red) and value
+        // = 0 gives 1023 (blue). For example, value = pWidth/2 gives 511. value must lie between
+        // the two bounds: an index below 0 or above 1023 gives a channel outside 0..255, which
+        // Color.FromArgb rejects.
+        int intval = checked((int)Conversion.Int(1023f * (value - red_value) / (blue_value - red_value)));
+        // Band 0..255 goes from red to yellow as green rises.
+        if (intval < 256)
+        {
+            color = Color.FromArgb(255, intval, 0);
+        }
+        else if (intval < 512)
+        {
+            // Band 256..511 goes from yellow to green as red falls. Index 511 gives (0, 255, 0).
+            intval = checked(intval - 256);
+            color = Color.FromArgb(checked(255 - intval), 255, 0);
+        }
+        else if (intval < 768)
+        {
+            // Band 512..767 goes from green to cyan as blue rises.
+            intval = checked(intval - 512);
+            color = Color.FromArgb(0, 255, intval);
+        }
+        else
+        {
+            // Band 768..1023 goes from cyan to blue as green falls.
+            intval = checked(intval - 768);
+            color = Color.FromArgb(0, checked(255 - intval), 255);
+        }
+        return color;
+    }
+
+    // When you scroll the ScrollPanel width a scroll bar, the pictureBox must not scorll with it.
+    // Otherwise, scrolling should also run drawAxis and etc.
+
+    // Every drawing should be done via pictureBox.
+    // Panel is an item to work with scroll bar.
+
+    Random random;
+    int zoomLevel;
+    int pictureBoxWidth;
+    int pictureBoxHeight;
+    int tickLen;
+    int elLen;
+    Single zoomV;
+    int gridWidthBase;
+    int gridHeightBase;
+    int baseUnit;
+    int nEl0;
+    int nEl;
+
+
+    private PictureBox pictureBox
+    {
+        get
+        {
+            return _pictureBox;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            // The setter unhooks Paint from the old control before hooking the new one, so
+            // reassigning never leaves two subscriptions.
+            PaintEventHandler value2 = pictureBox_Paint;
+            var pictureBox = _pictureBox;
+            if (pictureBox is not null)
+            {
+                pictureBox.Paint -= value2;
+            }
+
+            _pictureBox = value;
+            pictureBox = _pictureBox;
+            if (pictureBox is not null)
+            {
+                pictureBox.Paint += value2;
+            }
+        }
+    }
+
+    [AccessedThroughProperty("pictureBox")]
+    private PictureBox _pictureBox;
+
+    private TabControl tabControl
+    {
+        get
+        {
+            return _tabControl;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            _tabControl = value;
+        }
+    }
+
+    [AccessedThroughProperty("tabControl")]
+    private TabControl _tabControl;
+
+    private Button RegenButton
+    {
+        get
+        {
+            return _RegenButton;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = RegenButton_Click;
+            var RegenButton = _RegenButton;
+            if (RegenButton is not null)
+            {
+                RegenButton.Click -= value2;
+            }
+
+            _RegenButton = value;
+            RegenButton = _RegenButton;
+            if (RegenButton is not null)
+            {
+                RegenButton.Click += value2;
+            }
+        }
+    }
+
+    [AccessedThroughProperty("RegenButton")]
+    private Button _RegenButton;
+
+    private Button pP
+    {
+        get
+        {
+            return _pP;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = pP_Click;
+            var pP = _pP;
+            if (pP is not null)
+            {
+                pP.Click -= value2;
+            }
+
+            _pP = value;
+            pP = _pP;
+            if (pP is not null)
+            {
+                pP.Click += value2;
+            }
+        }
+    }
+
+    [AccessedThroughProperty("pP")]
+    private Button _pP;
+
+    private Button mM
+    {
+        get
+        {
+            return _mM;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            EventHandler value2 = mM_Click;
+            var mM = _mM;
+            if (mM is not null)
+            {
+                mM.Click -= value2;
+            }
+
+            _mM = value;
+            mM = _mM;
+            if (mM is not null)
+            {
+                mM.Click += value2;
+            }
+        }
+    }
+
+    [AccessedThroughProperty("mM")]
+    private Button _mM;
+
+    private Panel scrollPanel
+    {
+        get
+        {
+            return _scrollPanel;
+        }
+
+        [MethodImpl(MethodImplOptions.Synchronized)]
+        set
+        {
+            ScrollEventHandler value2 = scrollPanel_Scroll;
+            var scrollPanel = _scrollPanel;
+            if (scrollPanel is not null)
+            {
+                scrollPanel.Scroll -= value2;
+            }
+
+            _scrollPanel = value;
+            scrollPanel = _scrollPanel;
+            if (scrollPanel is not null)
+            {
+                scrollPanel.Scroll += value2;
+            }
+        }
+    }
+
+    [AccessedThroughProperty("scrollPanel")]
+    private Panel _scrollPanel;
+
+    public Form1() : base()
+    {
+        Load += Form1_Load;
+        RegenButton = new Button();
+        pP = new Button();
+        mM = new Button();
+
+        InitializeComponent();
+        random = new Random();
+        Width = 808;
+        Height = 443;
+        // nEl must be set before setDrawParam, which sizes the picture width from it.
+        nEl = 30;
+        tabControl = new TabControl();
+        tabControl.Dock = DockStyle.Fill;
+        Controls.Add(tabControl);
+        var tab1 = new TabPage("Tab 1");
+        var tab2 = new TabPage("Tab 2");
+        tabControl.TabPages.Add(tab1);
+        tabControl.TabPages.Add(tab2);
+
+        pictureBox = new PictureBox();
+        scrollPanel = new Panel();
+        scrollPanel.Controls.Add(pictureBox);
+        tab1.Controls.Add(scrollPanel);
+        tab1.Controls.Add(RegenButton);
+        tab1.Controls.Add(mM);
+        tab1.Controls.Add(pP);
+
+        // The draw parameters must exist before setDrawArea reads pictureBoxHeight and
+        // pictureBoxWidth.
+        setDrawParam();
+        PictureBox picBox = pictureBox;
+        Panel scrPanel = scrollPanel;
+        setDrawArea(ref picBox, ref scrPanel);
+        scrollPanel = scrPanel;
+        pictureBox = picBox;
+        setButtons();
+    }
+
+    private void setDrawParam()
+    {
+        nEl0 = 24;
+        zoomLevel = 1;
+        zoomV = 1f;
+        tickLen = 5;
+        baseUnit = 20;
+        elLen = checked((int)Math.Round(baseUnit * zoomV));
+        gridWidthBase = 5;
+        gridHeightBase = gridWidthBase;
+
+        // Width
+        pictureBoxWidth = checked(baseUnit * 2 + elLen * (nEl - 1));
+
+        // Height
+        pictureBoxHeight = checked(baseUnit * 14);
+
+    }
+    private void setDrawArea(ref PictureBox picBox, ref Panel scrPanel)
+    {
+        Panel scPanel = scrPanel;
+        scPanel.AutoScroll = true; // Enable auto scroll
+
+        // Size/position
+        scPanel.Width = checked(baseUnit * (nEl0 + 1));
+        // The panel is 20 × 25 = 500 px wide against a 620 px picture, so AutoScroll shows a
+        // horizontal bar. Its height is 280 + 20 = 300.
+        scPanel.Height = checked(pictureBoxHeight + baseUnit);
+        scPanel.Left = 10;
+        scPanel.Top = 60;
+        scPanel.BackColor = Color.Beige;
+
+        PictureBox picBoox = pictureBox;
+        picBoox.Width = pictureBoxWidth;
+        picBoox.Height = pictureBoxHeight;
+        picBoox.BackColor = Color.White;
+        picBoox.BorderStyle = BorderStyle.Fixed3D;
+        picBoox.SizeMode = PictureBoxSizeMode.AutoSize;
+    }
+
+    private void setButtons()
+    {
+        int buttonTop = 10;
+        int buttonHeight = 30;
+        var reg = RegenButton;
+        reg.Text = "Regenerate color map";
+        reg.Left = 300;
+        reg.Top = buttonTop;
+        reg.Width = 200;
+        reg.Height = buttonHeight;
+        int leftPos = 500;
+        var leftButton = pP;
+        leftButton.Text = "+";
+        // The "+" button sits 50 px right of the "-" button, despite the local name leftButton.
+        leftButton.Left = checked(leftPos + 50);
+        leftButton.Top = buttonTop;
+        leftButton.Width = 50;
+        leftButton.Height = buttonHeight;
+
+        var rightButton = mM;
+        rightButton.Text = "-";
+        rightButton.Left = leftPos;
+        rightButton.Top = buttonTop;
+        rightButton.Width = 50;
+        rightButton.Height = buttonHeight;
+    }
+    private void drawAxis(object sender, PaintEventArgs e)
+    {
+        Graphics g = e.Graphics;
+        Pen p0 = new Pen(Color.Black, 1);
+        Pen p1 = new Pen(Color.Gray, 0.75f);
+
+        int y1 = baseUnit;
+        int x1 = baseUnit;
+        int x2 = checked(x1 + (nEl - 1) * elLen);
+        int y2 = y1;
+
+        // The lower axis sits at 8 base units scaled by zoom, while the top axis y1 stays at
+        // baseUnit. At zoomV 1.0 the axes are at y = 20 and y = 160.
+        y2 = checked((int)Math.Round(8 * baseUnit * zoomV));
+        g.DrawLine(p0, x1, y1, x2, y1);
+        g.DrawLine(p0, x1, y2, x2, y2);
+
+        // Tick ends use Math.Round, which rounds half to even. With y1 = 20 and tickLen 5, the
+        // ends are 17.5 → 18 and 22.5 → 22.
+        int tx1 = checked((int)Math.Round(y1 - tickLen / 2d));
+        int tx2 = checked((int)Math.Round(y1 + tickLen / 2d));
+        int ty1 = checked((int)Math.Round(y2 - tickLen / 2d));
+        int ty2 = checked((int)Math.Round(y2 + tickLen / 2d));
+
+        int iLimit = nEl;
+        for (int i = 1; i <= iLimit; i = checked(i + 1))
+        {
+            int x = checked(x1 + (i - 1) * elLen);
+            g.DrawLine(p0, x, tx1, x, tx2);
+            g.DrawLine(p0, x, ty1, x, ty2);
+
+            int jLimit = 5;
+            for (int j = 1; j <= jLimit; j = checked(j + 1))
+            {
+                int y = checked(y2 + elLen * j);
+                g.DrawLine(p1, x1, y, x2, y);
+            }
+            // This loop runs inside the i loop, so all nEl vertical grid lines are redrawn nEl
+            // times, 900 lines for nEl = 30.
+            int kLimit = nEl;
+            for (int k = 1; k <= kLimit; k = checked(k + 1))
+            {
+                int x3 = checked(x1 + (k - 1) * elLen);
+                g.DrawLine(p1, x3, y2, x3, checked(y2 + elLen * 5));
+            }
+        }
+        string ArrayType = "dipole-dipole";
+        switch (ArrayType ?? "")
+        {
+            case (var expr3inlineArgument) when expr3inlineArgument == "dipole-dipole":
+                {
+                    int nLimit = 10;
+                    for (int n = 1; n <= nLimit; n = checked(n + 1))
+                    {
+                        // Each depth level n holds nEl − 2 − n points. With nEl = 30, that is 27
+                        // points at n = 1 and 18 at n = 10.
+                        int mLimit = checked(nEl - 2 - n);
+                        for (int m = 1; m <= mLimit; m = checked(m + 1))
+                        {
+                            // Midpoint of the electrode pairs, in electrode units. For m = 1, n =
+                            // 1: X0 = 2.5 and Z = 1. At elLen 20 this draws at (50, 40).
+                            Single X0 = (Single)(checked((m + 1 + (m + 1) + n) / 2d));
+                            Single Z = (Single)(1d + checked(n - 1) * 0.5);
+                            int cx = checked(baseUnit + (int)Math.Round((X0 - 1f) * elLen));
+                            int cy = checked(baseUnit + (int)Math.Round(Z * elLen));
+                            g.DrawEllipse(p0, cx, cy, 2, 2);
+                        }
+                    }
+                    break;
+                }
+
+            case (var expr3inlineArgument) when expr3inlineArgument == "":
+                {
+                    break;
+                }
+        }
+
+    }
+    private void pictureBox_Paint(object sender, PaintEventArgs e)
+    {
+        Graphics g = e.Graphics;
+
+        int pWidth = pictureBox.Width;
+        int pHeight = pictureBox.Height;
+
+        // Size of a rectangle
+        int rectWidth = checked((int)Math.Round(gridWidthBase * zoomV));
+        int rectHeight = checked((int)Math.Round(gridHeightBase * zoomV));
+        // For coloring
+        int sum = checked(pWidth - gridWidthBase + (pHeight - gridHeightBase));
+
+
+        // The sign test on the step follows a For-loop with a variable step. The width 5 × zoomV
+        // is always at least 5 here, so the loop walks right. A zero step would never advance.
+        for (int x = baseUnit, loopTo = checked(pWidth - baseUnit); (rectWidth >= 0) ? (x <= loopTo) : (x >= loopTo); x = checked(x + rectWidth))
+        {
+            for (int y = baseUnit, loopTo1 = checked(pHeight - baseUnit); (rectHeight >= 0) ? (y <= loopTo1) : (y >= loopTo1); y = checked(y + rectHeight))
+            {
+                // Scales the cell's x + y onto 0..(pWidth - 10) so colour shifts diagonally. At
+                // default size pWidth = 620, pHeight = 280, sum = 890. The cell at (20, 20) gives
+                // 40 / 890 * 610 ≈ 27, which maps to index ≈ 978 (blue). The far corner gives ≈
+                // 603, which stays near red. sum is recomputed on every paint, so zoom keeps the
+                // full colour range.
+                int sumV = checked((int)Math.Round((x + y) / (double)sum * (pWidth - gridWidthBase * 2)));
+                Color customColorR = MapRaindowColor(sumV, pWidth, 0f);
+                Pen redPen = new Pen(customColorR, 1);
+                // Colors
+                g.DrawRectangle(redPen, x, y, rectWidth, rectHeight);
+                Rectangle rect = new Rectangle(x, y, rectWidth, rectHeight);
+                g.FillRectangle(new SolidBrush(customColorR), rect);
+            }
+
+        }
+        drawAxis(RuntimeHelpers.GetObjectValue(sender), e);
+    }
+
+    private void RegenButton_Click(object sender, EventArgs e)
+    {
+        this.pictureBox.Invalidate();
+    }
+
+    private void resizePictureBox() // For zoom-in/out
+    {
+        // elLen must be updated before Invalidate, since both paint methods space electrodes by
+        // it.
+        elLen = checked((int)Math.Round(baseUnit * zoomV));
+
+        PictureBox picbox = pictureBox;
+        // Scales the unzoomed base size, so repeated clicks never compound. Level 3 gives zoomV
+        // 1.2 and a width of 744.
+        picbox.Width = checked((int)Math.Round(pictureBoxWidth * zoomV));
+        picbox.Height = checked((int)Math.Round(pictureBoxHeight * zoomV));
+        pictureBox.Invalidate();
+    }
+
+    private void mM_Click(object sender, EventArgs e)
+    {
+        ref int zoomRef = ref zoomLevel;
+        int zoomVal = zoomRef;
+        zoomRef = checked(zoomVal - 1);
+        // zoomLevel stays within 1..10, so zoomV runs from 1.0 to 1.9.
+        if (zoomLevel < 1)
+        {
+            zoomLevel = 1;
+        }
+
+        zoomV = (Single)(1d + checked(zoomLevel - 1) / 10d);
+        resizePictureBox();
+    }
+
+    private void pP_Click(object sender, EventArgs e)
+    {
+        ref int zoomRef = ref zoomLevel;
+        int zoomVal = zoomRef;
+        zoomRef = checked(zoomVal + 1);
+        // The upper bound matches the 1..10 range kept by mM_Click.
+        if (zoomLevel > 10)
+        {
+            zoomLevel = 10;
+        }
+
+        zoomV = (Single)(1d + checked(zoomLevel - 1) / 10d);
+        resizePictureBox();
+    }
+
+    private void scrollPanel_Scroll(object sender, ScrollEventArgs e)
+    {
+        // Scrolling reveals new regions, so the whole picture is repainted, including axes and
+        // markers.
+        this.pictureBox.Invalidate();
+    }
+}
