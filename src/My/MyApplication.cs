@@ -18,9 +18,7 @@ internal partial class MyApplication : Microsoft.VisualBasic.ApplicationServices
     [DebuggerStepThrough]
     public MyApplication() : base(Microsoft.VisualBasic.ApplicationServices.AuthenticationMode.Windows)
     {
-        IsSingleInstance = false;
         EnableVisualStyles = true;
-        ShutdownStyle = Microsoft.VisualBasic.ApplicationServices.ShutdownMode.AfterMainFormCloses;
     }
 
     [DebuggerStepThrough]
