@@ -363,8 +363,8 @@ public partial class Form1 : Form
     private void drawAxis(object sender, PaintEventArgs e)
     {
         Graphics g = e.Graphics;
-        Pen p0 = new Pen(Color.Black, 1);
-        Pen p1 = new Pen(Color.Gray, 0.75f);
+        using Pen p0 = new Pen(Color.Black, 1);
+        using Pen p1 = new Pen(Color.Gray, 0.75f);
 
         int y1 = baseUnit;
         int x1 = baseUnit;
@@ -465,11 +465,12 @@ public partial class Form1 : Form
                 // full colour range.
                 int sumV = checked((int)Math.Round((x + y) / (double)sum * (pWidth - gridWidthBase * 2)));
                 Color customColorR = MapRaindowColor(sumV, pWidth, 0f);
-                Pen redPen = new Pen(customColorR, 1);
+                using Pen redPen = new Pen(customColorR, 1);
                 // Colors
                 g.DrawRectangle(redPen, x, y, rectWidth, rectHeight);
                 Rectangle rect = new Rectangle(x, y, rectWidth, rectHeight);
-                g.FillRectangle(new SolidBrush(customColorR), rect);
+                using SolidBrush brush = new SolidBrush(customColorR);
+                g.FillRectangle(brush, rect);
             }
 
         }
