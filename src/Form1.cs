@@ -35,7 +35,7 @@ public partial class Form1 : Form
         return Color.FromArgb(red, green, blue);
     }
 
-    private Color MapRaindowColor(float value, float red_value, float blue_value)
+    private Color MapRainbowColor(float value, float red_value, float blue_value)
     {
         Color color;
         // Converts value to a band index from 0 to 1023, floored. With red_value = pWidth and
@@ -464,7 +464,7 @@ public partial class Form1 : Form
                 // 603, which stays near red. sum is recomputed on every paint, so zoom keeps the
                 // full colour range.
                 int sumV = checked((int)Math.Round((x + y) / (double)sum * (pWidth - gridWidthBase * 2)));
-                Color customColorR = MapRaindowColor(sumV, pWidth, 0f);
+                Color customColorR = MapRainbowColor(sumV, pWidth, 0f);
                 using Pen redPen = new Pen(customColorR, 1);
                 // Colors
                 g.DrawRectangle(redPen, x, y, rectWidth, rectHeight);
