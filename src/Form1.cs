@@ -167,63 +167,63 @@ public partial class Form1 : Form
     [AccessedThroughProperty("RegenButton")]
     private Button _RegenButton;
 
-    private Button pP
+    private Button ZoomInButton
     {
         get
         {
-            return _pP;
+            return _ZoomInButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            EventHandler value2 = pP_Click;
-            var pP = _pP;
-            if (pP is not null)
+            EventHandler value2 = ZoomInButton_Click;
+            var ZoomInButton = _ZoomInButton;
+            if (ZoomInButton is not null)
             {
-                pP.Click -= value2;
+                ZoomInButton.Click -= value2;
             }
 
-            _pP = value;
-            pP = _pP;
-            if (pP is not null)
+            _ZoomInButton = value;
+            ZoomInButton = _ZoomInButton;
+            if (ZoomInButton is not null)
             {
-                pP.Click += value2;
+                ZoomInButton.Click += value2;
             }
         }
     }
 
-    [AccessedThroughProperty("pP")]
-    private Button _pP;
+    [AccessedThroughProperty("ZoomInButton")]
+    private Button _ZoomInButton;
 
-    private Button mM
+    private Button ZoomOutButton
     {
         get
         {
-            return _mM;
+            return _ZoomOutButton;
         }
 
         [MethodImpl(MethodImplOptions.Synchronized)]
         set
         {
-            EventHandler value2 = mM_Click;
-            var mM = _mM;
-            if (mM is not null)
+            EventHandler value2 = ZoomOutButton_Click;
+            var ZoomOutButton = _ZoomOutButton;
+            if (ZoomOutButton is not null)
             {
-                mM.Click -= value2;
+                ZoomOutButton.Click -= value2;
             }
 
-            _mM = value;
-            mM = _mM;
-            if (mM is not null)
+            _ZoomOutButton = value;
+            ZoomOutButton = _ZoomOutButton;
+            if (ZoomOutButton is not null)
             {
-                mM.Click += value2;
+                ZoomOutButton.Click += value2;
             }
         }
     }
 
-    [AccessedThroughProperty("mM")]
-    private Button _mM;
+    [AccessedThroughProperty("ZoomOutButton")]
+    private Button _ZoomOutButton;
 
     private Panel scrollPanel
     {
@@ -258,8 +258,8 @@ public partial class Form1 : Form
     {
         Load += Form1_Load;
         RegenButton = new Button();
-        pP = new Button();
-        mM = new Button();
+        ZoomInButton = new Button();
+        ZoomOutButton = new Button();
 
         InitializeComponent();
         random = new Random();
@@ -280,8 +280,8 @@ public partial class Form1 : Form
         scrollPanel.Controls.Add(pictureBox);
         tab1.Controls.Add(scrollPanel);
         tab1.Controls.Add(RegenButton);
-        tab1.Controls.Add(mM);
-        tab1.Controls.Add(pP);
+        tab1.Controls.Add(ZoomOutButton);
+        tab1.Controls.Add(ZoomInButton);
 
         // The draw parameters must exist before setDrawArea reads pictureBoxHeight and
         // pictureBoxWidth.
@@ -345,7 +345,7 @@ public partial class Form1 : Form
         reg.Width = 200;
         reg.Height = buttonHeight;
         int leftPos = 500;
-        var leftButton = pP;
+        var leftButton = ZoomInButton;
         leftButton.Text = "+";
         // The "+" button sits 50 px right of the "-" button, despite the local name leftButton.
         leftButton.Left = checked(leftPos + 50);
@@ -353,7 +353,7 @@ public partial class Form1 : Form
         leftButton.Width = 50;
         leftButton.Height = buttonHeight;
 
-        var rightButton = mM;
+        var rightButton = ZoomOutButton;
         rightButton.Text = "-";
         rightButton.Left = leftPos;
         rightButton.Top = buttonTop;
@@ -496,7 +496,7 @@ public partial class Form1 : Form
         pictureBox.Invalidate();
     }
 
-    private void mM_Click(object sender, EventArgs e)
+    private void ZoomOutButton_Click(object sender, EventArgs e)
     {
         ref int zoomRef = ref zoomLevel;
         int zoomVal = zoomRef;
@@ -511,12 +511,12 @@ public partial class Form1 : Form
         resizePictureBox();
     }
 
-    private void pP_Click(object sender, EventArgs e)
+    private void ZoomInButton_Click(object sender, EventArgs e)
     {
         ref int zoomRef = ref zoomLevel;
         int zoomVal = zoomRef;
         zoomRef = checked(zoomVal + 1);
-        // The upper bound matches the 1..10 range kept by mM_Click.
+        // The upper bound matches the 1..10 range kept by ZoomOutButton_Click.
         if (zoomLevel > 10)
         {
             zoomLevel = 10;
