@@ -464,12 +464,12 @@ public partial class Form1 : Form
                 // 603, which stays near red. sum is recomputed on every paint, so zoom keeps the
                 // full colour range.
                 int sumV = checked((int)Math.Round((x + y) / (double)sum * (pWidth - gridWidthBase * 2)));
-                Color customColorR = MapRainbowColor(sumV, pWidth, 0f);
-                using Pen redPen = new Pen(customColorR, 1);
+                Color cellColor = MapRainbowColor(sumV, pWidth, 0f);
+                using Pen cellPen = new Pen(cellColor, 1);
                 // Colors
-                g.DrawRectangle(redPen, x, y, rectWidth, rectHeight);
+                g.DrawRectangle(cellPen, x, y, rectWidth, rectHeight);
                 Rectangle rect = new Rectangle(x, y, rectWidth, rectHeight);
-                using SolidBrush brush = new SolidBrush(customColorR);
+                using SolidBrush brush = new SolidBrush(cellColor);
                 g.FillRectangle(brush, rect);
             }
 
