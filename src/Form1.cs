@@ -286,11 +286,7 @@ public partial class Form1 : Form
         // The draw parameters must exist before setDrawArea reads pictureBoxHeight and
         // pictureBoxWidth.
         setDrawParam();
-        PictureBox picBox = pictureBox;
-        Panel scrPanel = scrollPanel;
-        setDrawArea(ref picBox, ref scrPanel);
-        scrollPanel = scrPanel;
-        pictureBox = picBox;
+        setDrawArea(pictureBox, scrollPanel);
         setButtons();
     }
 
@@ -312,53 +308,48 @@ public partial class Form1 : Form
         pictureBoxHeight = checked(baseUnit * 14);
 
     }
-    private void setDrawArea(ref PictureBox picBox, ref Panel scrPanel)
+    private void setDrawArea(PictureBox picBox, Panel scrPanel)
     {
-        Panel scPanel = scrPanel;
-        scPanel.AutoScroll = true; // Enable auto scroll
+        scrPanel.AutoScroll = true; // Enable auto scroll
 
         // Size/position
-        scPanel.Width = checked(baseUnit * (nEl0 + 1));
+        scrPanel.Width = checked(baseUnit * (nEl0 + 1));
         // The panel is 20 × 25 = 500 px wide against a 620 px picture, so AutoScroll shows a
         // horizontal bar. Its height is 280 + 20 = 300.
-        scPanel.Height = checked(pictureBoxHeight + baseUnit);
-        scPanel.Left = 10;
-        scPanel.Top = 60;
-        scPanel.BackColor = Color.Beige;
+        scrPanel.Height = checked(pictureBoxHeight + baseUnit);
+        scrPanel.Left = 10;
+        scrPanel.Top = 60;
+        scrPanel.BackColor = Color.Beige;
 
-        PictureBox picBoox = pictureBox;
-        picBoox.Width = pictureBoxWidth;
-        picBoox.Height = pictureBoxHeight;
-        picBoox.BackColor = Color.White;
-        picBoox.BorderStyle = BorderStyle.Fixed3D;
-        picBoox.SizeMode = PictureBoxSizeMode.AutoSize;
+        picBox.Width = pictureBoxWidth;
+        picBox.Height = pictureBoxHeight;
+        picBox.BackColor = Color.White;
+        picBox.BorderStyle = BorderStyle.Fixed3D;
+        picBox.SizeMode = PictureBoxSizeMode.AutoSize;
     }
 
     private void setButtons()
     {
         int buttonTop = 10;
         int buttonHeight = 30;
-        var reg = RegenButton;
-        reg.Text = "Regenerate color map";
-        reg.Left = 300;
-        reg.Top = buttonTop;
-        reg.Width = 200;
-        reg.Height = buttonHeight;
+        RegenButton.Text = "Regenerate color map";
+        RegenButton.Left = 300;
+        RegenButton.Top = buttonTop;
+        RegenButton.Width = 200;
+        RegenButton.Height = buttonHeight;
         int leftPos = 500;
-        var leftButton = ZoomInButton;
-        leftButton.Text = "+";
-        // The "+" button sits 50 px right of the "-" button, despite the local name leftButton.
-        leftButton.Left = checked(leftPos + 50);
-        leftButton.Top = buttonTop;
-        leftButton.Width = 50;
-        leftButton.Height = buttonHeight;
+        ZoomInButton.Text = "+";
+        // The "+" button sits 50 px right of the "-" button.
+        ZoomInButton.Left = checked(leftPos + 50);
+        ZoomInButton.Top = buttonTop;
+        ZoomInButton.Width = 50;
+        ZoomInButton.Height = buttonHeight;
 
-        var rightButton = ZoomOutButton;
-        rightButton.Text = "-";
-        rightButton.Left = leftPos;
-        rightButton.Top = buttonTop;
-        rightButton.Width = 50;
-        rightButton.Height = buttonHeight;
+        ZoomOutButton.Text = "-";
+        ZoomOutButton.Left = leftPos;
+        ZoomOutButton.Top = buttonTop;
+        ZoomOutButton.Width = 50;
+        ZoomOutButton.Height = buttonHeight;
     }
     private void drawAxis(object sender, PaintEventArgs e)
     {
@@ -488,19 +479,16 @@ public partial class Form1 : Form
         // it.
         elLen = checked((int)Math.Round(baseUnit * zoomV));
 
-        PictureBox picbox = pictureBox;
         // Scales the unzoomed base size, so repeated clicks never compound. Level 3 gives zoomV
         // 1.2 and a width of 744.
-        picbox.Width = checked((int)Math.Round(pictureBoxWidth * zoomV));
-        picbox.Height = checked((int)Math.Round(pictureBoxHeight * zoomV));
+        pictureBox.Width = checked((int)Math.Round(pictureBoxWidth * zoomV));
+        pictureBox.Height = checked((int)Math.Round(pictureBoxHeight * zoomV));
         pictureBox.Invalidate();
     }
 
     private void ZoomOutButton_Click(object sender, EventArgs e)
     {
-        ref int zoomRef = ref zoomLevel;
-        int zoomVal = zoomRef;
-        zoomRef = checked(zoomVal - 1);
+        zoomLevel = checked(zoomLevel - 1);
         // zoomLevel stays within 1..10, so zoomV runs from 1.0 to 1.9.
         if (zoomLevel < 1)
         {
@@ -513,9 +501,7 @@ public partial class Form1 : Form
 
     private void ZoomInButton_Click(object sender, EventArgs e)
     {
-        ref int zoomRef = ref zoomLevel;
-        int zoomVal = zoomRef;
-        zoomRef = checked(zoomVal + 1);
+        zoomLevel = checked(zoomLevel + 1);
         // The upper bound matches the 1..10 range kept by ZoomOutButton_Click.
         if (zoomLevel > 10)
         {
