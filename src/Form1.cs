@@ -360,11 +360,10 @@ public partial class Form1 : Form
         int y1 = baseUnit;
         int x1 = baseUnit;
         int x2 = checked(x1 + (nEl - 1) * elLen);
-        int y2 = y1;
 
         // The lower axis sits at 8 base units scaled by zoom, while the top axis y1 stays at
         // baseUnit. At zoomV 1.0 the axes are at y = 20 and y = 160.
-        y2 = checked((int)Math.Round(8 * baseUnit * zoomV));
+        int y2 = checked((int)Math.Round(8 * baseUnit * zoomV));
         g.DrawLine(p0, x1, y1, x2, y1);
         g.DrawLine(p0, x1, y2, x2, y2);
 
@@ -375,40 +374,35 @@ public partial class Form1 : Form
         int ty1 = checked((int)Math.Round(y2 - tickLen / 2d));
         int ty2 = checked((int)Math.Round(y2 + tickLen / 2d));
 
-        int iLimit = nEl;
-        for (int i = 1; i <= iLimit; i = checked(i + 1))
+        for (int i = 1; i <= nEl; i++)
         {
             int x = checked(x1 + (i - 1) * elLen);
             g.DrawLine(p0, x, tx1, x, tx2);
             g.DrawLine(p0, x, ty1, x, ty2);
 
-            int jLimit = 5;
-            for (int j = 1; j <= jLimit; j = checked(j + 1))
+            for (int j = 1; j <= 5; j++)
             {
                 int y = checked(y2 + elLen * j);
                 g.DrawLine(p1, x1, y, x2, y);
             }
             // This loop runs inside the i loop, so all nEl vertical grid lines are redrawn nEl
             // times, 900 lines for nEl = 30.
-            int kLimit = nEl;
-            for (int k = 1; k <= kLimit; k = checked(k + 1))
+            for (int k = 1; k <= nEl; k++)
             {
                 int x3 = checked(x1 + (k - 1) * elLen);
                 g.DrawLine(p1, x3, y2, x3, checked(y2 + elLen * 5));
             }
         }
         string ArrayType = "dipole-dipole";
-        switch (ArrayType ?? "")
+        switch (ArrayType)
         {
-            case (var expr3inlineArgument) when expr3inlineArgument == "dipole-dipole":
+            case "dipole-dipole":
                 {
-                    int nLimit = 10;
-                    for (int n = 1; n <= nLimit; n = checked(n + 1))
+                    for (int n = 1; n <= 10; n++)
                     {
                         // Each depth level n holds nEl − 2 − n points. With nEl = 30, that is 27
                         // points at n = 1 and 18 at n = 10.
-                        int mLimit = checked(nEl - 2 - n);
-                        for (int m = 1; m <= mLimit; m = checked(m + 1))
+                        for (int m = 1; m <= nEl - 2 - n; m++)
                         {
                             // Midpoint of the electrode pairs, in electrode units. For m = 1, n =
                             // 1: X0 = 2.5 and Z = 1. At elLen 20 this draws at (50, 40).
@@ -422,7 +416,7 @@ public partial class Form1 : Form
                     break;
                 }
 
-            case (var expr3inlineArgument) when expr3inlineArgument == "":
+            case "":
                 {
                     break;
                 }
@@ -443,11 +437,9 @@ public partial class Form1 : Form
         int sum = checked(pWidth - gridWidthBase + (pHeight - gridHeightBase));
 
 
-        // The sign test on the step follows a For-loop with a variable step. The width 5 × zoomV
-        // is always at least 5 here, so the loop walks right. A zero step would never advance.
-        for (int x = baseUnit, loopTo = checked(pWidth - baseUnit); (rectWidth >= 0) ? (x <= loopTo) : (x >= loopTo); x = checked(x + rectWidth))
+        for (int x = baseUnit; x <= pWidth - baseUnit; x += rectWidth)
         {
-            for (int y = baseUnit, loopTo1 = checked(pHeight - baseUnit); (rectHeight >= 0) ? (y <= loopTo1) : (y >= loopTo1); y = checked(y + rectHeight))
+            for (int y = baseUnit; y <= pHeight - baseUnit; y += rectHeight)
             {
                 // Scales the cell's x + y onto 0..(pWidth - 10) so colour shifts diagonally. At
                 // default size pWidth = 620, pHeight = 280, sum = 890. The cell at (20, 20) gives
@@ -465,7 +457,7 @@ public partial class Form1 : Form
             }
 
         }
-        drawAxis(RuntimeHelpers.GetObjectValue(sender), e);
+        drawAxis(sender, e);
     }
 
     private void RegenButton_Click(object sender, EventArgs e)
