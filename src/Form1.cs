@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
@@ -70,7 +69,7 @@ public partial class Form1 : Form
         return color;
     }
 
-    // When you scroll the ScrollPanel width a scroll bar, the pictureBox must not scorll with it.
+    // When you scroll the ScrollPanel with a scroll bar, the pictureBox must not scroll with it.
     // Otherwise, scrolling should also run drawAxis and etc.
 
     // Every drawing should be done via pictureBox.
